@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using UnityEngine.SceneManagement;
-using UnityEngine.Purchasing;
 using UnityEngine.UI;
 
 
