@@ -188,14 +188,14 @@ public class Control : MonoBehaviour
             ads.ad.LoadBanner();
         }
 
-        // Matches the scene name against FGMode1 to FGMode40. LoadBanner is called on every pass,
-        // whatever the scene.
+        // Matches the scene name against FGMode1 to FGMode40. Only the matched scene loads the
+        // banner.
         for (int i = 1; i <= 40; i++)
         {
-            ads.ad.LoadBanner();
             string FGMode = "FGMode" + i.ToString();
             if (SceneManager.GetActiveScene().name == FGMode)
             { 
+                ads.ad.LoadBanner();
                 CheckGirlNames();
                 // Zero-pads single digits, so level 7 shows "Level 07" and level 12 shows "Level
                 // 12".
@@ -218,10 +218,10 @@ public class Control : MonoBehaviour
 
         for (int i = 1; i <= 40; i++)
         {
-            ads.ad.LoadBanner();
             string DTMode = "DTMode" + i.ToString();
             if (SceneManager.GetActiveScene().name == DTMode)
             {
+                ads.ad.LoadBanner();
                 // Swaps in the boys' list of 6, so girlnames[i] here is a boy's name. It is valid
                 // for DTMode1 to DTMode5.
                 CheckGuyNames();
@@ -1158,8 +1158,8 @@ public class Control : MonoBehaviour
     IEnumerator GoDateMode()
     {
         yield return new WaitForSeconds(0.5f);
-        // The upper bound is left out, so only DTMode1 to DTMode4 are ever loaded.
-        int random = Random.Range(1, 5);
+        // The upper bound is left out, so this draws DTMode1 to DTMode5.
+        int random = Random.Range(1, 6);
         string DTMode = "DTMode" + random.ToString();
         SceneManager.LoadScene(DTMode);
     }
@@ -1373,12 +1373,12 @@ public class Control : MonoBehaviour
     public void DateBackMap()
     {
         PlayClickSd();
-        // Only one of the buttons is hidden. When winBtn is assigned, loseBtn is left as it is.
+        // Hides each of the buttons that is assigned.
         if (winBtn != null)
         {
             winBtn.SetActive(false);
         }
-        else if (loseBtn != null)
+        if (loseBtn != null)
         {
             loseBtn.SetActive(false);
         }
