@@ -2,7 +2,6 @@
 // turns each command into the click, tap, drag or key press a player would make, and prints what
 // is on screen.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;

@@ -48,10 +48,7 @@ namespace UnityEngine
             }
             foreach (var behaviour in Running().Where(b => b.started).ToList())
             {
-                if (!behaviour.destroyed)
-                {
-                    behaviour.Call("Update");
-                }
+                behaviour.Call("Update");
             }
             foreach (var coroutine in coroutines.ToList())
             {

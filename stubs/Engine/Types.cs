@@ -67,11 +67,6 @@ namespace UnityEngine
         internal static double now;
 
         public static float deltaTime { get; internal set; }
-
-        public static float time
-        {
-            get { return (float)now; }
-        }
     }
 
     public static class Random
