@@ -88,7 +88,7 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerPrefs
     {
-        static string file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "dressup-game", "playerprefs.txt");
+        static string file = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "dressup-game", "playerprefs.txt");
         static Dictionary<string, string> values;
 
         public static string path
