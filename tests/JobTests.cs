@@ -254,7 +254,7 @@ public class JobTests : PlayTest
         Start("DTMode1", "wait 2.1", "click DateDressUp", "wait 3.6");
         foreach (var category in new[] { "hair", "shirt", "pan", "coat", "shoe", "ear", "neck", "bag", "glass", "sock", "hat" })
         {
-            string items = Line(Play("click " + char.ToUpper(category[0]) + category.Substring(1) + "PanelOn"), "items (* on):");
+            string items = Line(OpenPanel(category), "items (* on):");
             string best = items.Split(' ').Skip(3).OrderBy(i => int.Parse(i.TrimEnd('*'))).Last();
             Play(best.EndsWith("*") ? "wait 0" : "tap " + category + " " + best, "click BackMainPanel");
         }

@@ -76,14 +76,22 @@ public abstract class PlayTest : IDisposable
     }
 
     /// <summary>
+    /// Opens the wardrobe panel of a category, such as "hair", through its button.
+    /// </summary>
+    protected string[] OpenPanel(string category)
+    {
+        return Play("click " + char.ToUpper(category[0]) + category.Substring(1) + "PanelOn");
+    }
+
+    /// <summary>
     /// Puts items on in the wardrobe, each "category n" through its panel, as a player does.
     /// </summary>
     protected string[] Wear(params string[] items)
     {
         foreach (var item in items)
         {
-            string category = item.Split(' ')[0];
-            Play("click " + char.ToUpper(category[0]) + category.Substring(1) + "PanelOn", "tap " + item, "click BackMainPanel");
+            OpenPanel(item.Split(' ')[0]);
+            Play("tap " + item, "click BackMainPanel");
         }
         return Play();
     }
