@@ -53,9 +53,9 @@ public class Player
             Click(words[1]);
             Engine.Frame(Step);
         }
-        else if (words[0] == "tap" && words.Length == 3)
+        else if (words[0] == "tap" && (words.Length == 3 || words.Length == 2 && words[1] == "soundBtn"))
         {
-            Tap(words[1], words[2]);
+            Tap(words[1], words.Length == 3 ? words[2] : null);
             Engine.Frame(Step);
         }
         else if (words[0] == "drag" && words.Length == 2 && float.TryParse(words[1], out float dy))
@@ -79,7 +79,7 @@ public class Player
         }
         else
         {
-            output.WriteLine("not understood: " + line.Trim() + " (commands: click Method, tap category n, drag dy, key Escape, wait s, show)");
+            output.WriteLine("not understood: " + line.Trim() + " (commands: click Method, tap category n, tap soundBtn, drag dy, key Escape, wait s, show)");
         }
     }
 
@@ -102,21 +102,24 @@ public class Player
     }
 
     /// <summary>
-    /// A tap on a wardrobe item flips its toggle, as a click does, if the item is on screen.
+    /// A tap flips a toggle, as a click does, if it is on screen: a wardrobe item, or with no
+    /// item the Menu's soundBtn.
     /// </summary>
     void Tap(string category, string item)
     {
         var panel = Engine.Behaviours.Select(s => s.GetType().GetField(category + "Panel")?.GetValue(s) as GameObject)
             .FirstOrDefault(p => p && p.transform.childCount > 0);
-        var target = panel ? panel.transform.GetChild(0).Cast<Transform>().FirstOrDefault(t => t.gameObject.name == item) : null;
+        var target = item == null ? Engine.Behaviours.OfType<Control>().FirstOrDefault(c => c.soundBtn)?.soundBtn.transform
+            : panel ? panel.transform.GetChild(0).Cast<Transform>().FirstOrDefault(t => t.gameObject.name == item) : null;
         var toggle = target ? target.GetComponent<Toggle>() : null;
+        string name = item == null ? category : category + " " + item;
         if (!toggle)
         {
-            output.WriteLine("no item " + category + " " + item + " here");
+            output.WriteLine("no item " + name + " here");
         }
         else if (!target.gameObject.activeInHierarchy)
         {
-            output.WriteLine("item " + category + " " + item + " is not on screen");
+            output.WriteLine("item " + name + " is not on screen");
         }
         else
         {

@@ -157,7 +157,9 @@ public class Control : MonoBehaviour
 
             // "GameSd" 1 means sound on, and the toggle is then off. Any other value mutes, and
             // the toggle is then on. When the key is missing, the listener volume and toggle stay
-            // as they were.
+            // as they were. The mute flag outlives the scene, so it first agrees with the new
+            // toggle: the change the toggle then fires leaves the flag matching "GameSd".
+            mute = soundBtn.isOn;
             if (PlayerPrefs.HasKey("GameSd"))
             {
                 int mute1 = PlayerPrefs.GetInt("GameSd");

@@ -14,12 +14,23 @@ public class JobTests : PlayTest
         Assert.Equal("banner: hidden, interstitials: 0", Line(screen, "banner:"));
         Assert.Contains("startBtn", Play("wait 0.2"));
 
-        SaveInt("GameSd", 0);
-        screen = Start("Menu");
-        Assert.StartsWith("volume: 0,", Line(screen, "volume:"));
+        screen = Play("tap soundBtn");
         Assert.Contains("soundBtn (on)", screen);
+        Assert.StartsWith("volume: 0,", Line(screen, "volume:"));
+        Restart();
+        Assert.Equal(0, PlayerPrefs.GetInt("GameSd"));
 
-        Assert.StartsWith("volume: 1,", Line(Play("click MuteSound"), "volume:"));
+        // Back to the Menu in the same run, the mute holds.
+        SaveList("LVUnlocked", 1, 2);
+        screen = Play("click BeginGame", "wait 1.1", "click ExittoMenu", "wait 1.1");
+        Assert.Contains("soundBtn (on)", screen);
+        Assert.StartsWith("volume: 0,", Line(screen, "volume:"));
+        Restart();
+        Assert.Equal(0, PlayerPrefs.GetInt("GameSd"));
+
+        screen = Play("tap soundBtn");
+        Assert.Contains("soundBtn (off)", screen);
+        Assert.StartsWith("volume: 1,", Line(screen, "volume:"));
         Restart();
         Assert.Equal(1, PlayerPrefs.GetInt("GameSd"));
     }
