@@ -422,7 +422,7 @@ public class DGirl : MonoBehaviour
 
     /// <summary>
     /// Opening a panel first hides the item buttons, then re-shows only this round's random subset,
-    /// then rescores the slot.
+    /// then rescores the slot while its garment is shown.
     /// </summary>
     public void HairPanelOn()
     {
@@ -467,7 +467,11 @@ public class DGirl : MonoBehaviour
             }
         }
         SetShirtBot();
-        CheckShirtPoints();
+        // A shirt hidden by a dress keeps its toggle on but scores nothing.
+        if (Shirt.activeSelf)
+        {
+            CheckShirtPoints();
+        }
     }
     public void PanPanelOn()
     {
@@ -487,7 +491,11 @@ public class DGirl : MonoBehaviour
             }
         }
         SetPanBot();
-        CheckPanPoints();
+        // Pants hidden by a dress keep their toggle on but score nothing.
+        if (Pan.activeSelf)
+        {
+            CheckPanPoints();
+        }
     }
 
     public void DressPanelOn()
@@ -508,7 +516,11 @@ public class DGirl : MonoBehaviour
             }
         }
         SetDressGot();
-        CheckDressPoints();
+        // A dress hidden by shirt and pants keeps its toggle on but scores nothing.
+        if (Dress.activeSelf)
+        {
+            CheckDressPoints();
+        }
     }
     public void CoatPanelOn()
     {
@@ -706,6 +718,8 @@ public class DGirl : MonoBehaviour
             Dress.SetActive(false);
             // Three zeros keep the shape CheckPoints expects, with no contribution.
             dressp = new int[3];
+            // The pants come back with the shirt, so they score again.
+            CheckPanPoints();
         }
         CheckShirtPoints();
         CheckPoints();
@@ -727,6 +741,8 @@ public class DGirl : MonoBehaviour
         {
             Dress.SetActive(false);
             dressp = new int[3];
+            // The shirt comes back with the pants, so it scores again.
+            CheckShirtPoints();
         }
         CheckPanPoints();
         CheckPoints();
@@ -1178,7 +1194,7 @@ public class DGirl : MonoBehaviour
                 }
                 else if (allhairs[37].isOn)
                 {
-                    hairp = new int[] { 160, 1670, 1659 };
+                    hairp = new int[] { 1660, 1670, 1659 };
                 }
                 else if (allhairs[38].isOn)
                 {
@@ -1250,7 +1266,7 @@ public class DGirl : MonoBehaviour
                 }
                 else if (allshirts[5].isOn)
                 {
-                    shirtp = new int[] { 408, 408, 45 };
+                    shirtp = new int[] { 408, 408, 405 };
                 }
                 else if (allshirts[6].isOn)
                 {
@@ -1434,7 +1450,7 @@ public class DGirl : MonoBehaviour
                 }
                 else if (allshirts[51].isOn)
                 {
-                    shirtp = new int[] { 4154, 1478, 4196 };
+                    shirtp = new int[] { 4154, 4178, 4196 };
                 }
                 else if (allshirts[52].isOn)
                 {

@@ -425,7 +425,11 @@ public class FGirl : MonoBehaviour
             }
         }
         SetShirtBot();
-        CheckShirtPoints();
+        // A shirt hidden by a dress keeps its toggle on but scores nothing.
+        if (Shirt.activeSelf)
+        {
+            CheckShirtPoints();
+        }
     }
 
     public void PanPanelOn()
@@ -448,7 +452,11 @@ public class FGirl : MonoBehaviour
         }
 
         SetPanBot();
-        CheckPanPoints();
+        // Pants hidden by a dress keep their toggle on but score nothing.
+        if (Pan.activeSelf)
+        {
+            CheckPanPoints();
+        }
     }
 
     public void DressPanelOn()
@@ -471,7 +479,11 @@ public class FGirl : MonoBehaviour
             }
         }
         SetDressGot();
-        CheckDressPoints();
+        // A dress hidden by shirt and pants keeps its toggle on but scores nothing.
+        if (Dress.activeSelf)
+        {
+            CheckDressPoints();
+        }
     }
 
     public void CoatPanelOn()
@@ -691,6 +703,8 @@ public class FGirl : MonoBehaviour
             // A zeroed array replaces the dress score, so CheckPoints leaves the hidden dress out.
             // The dress toggle itself stays on.
             dressp = new int[3];
+            // The pants come back with the shirt, so they score again.
+            CheckPanPoints();
         }
 
         CheckShirtPoints();
@@ -718,6 +732,8 @@ public class FGirl : MonoBehaviour
         {
             Dress.SetActive(false);
             dressp = new int[3];
+            // The shirt comes back with the pants, so it scores again.
+            CheckShirtPoints();
         }
 
         CheckPanPoints();
@@ -1311,7 +1327,7 @@ public class FGirl : MonoBehaviour
                 }
                 else if (allhairs[37].isOn)
                 {
-                    hairp = new int[] { 160, 1670, 1659 };
+                    hairp = new int[] { 1660, 1670, 1659 };
                 }
                 else if (allhairs[38].isOn)
                 {
@@ -1388,7 +1404,7 @@ public class FGirl : MonoBehaviour
                 }
                 else if (allshirts[5].isOn)
                 {
-                    shirtp = new int[] { 408, 408, 45 };
+                    shirtp = new int[] { 408, 408, 405 };
                 }
                 else if (allshirts[6].isOn)
                 {
@@ -1572,7 +1588,7 @@ public class FGirl : MonoBehaviour
                 }
                 else if (allshirts[51].isOn)
                 {
-                    shirtp = new int[] { 4154, 1478, 4196 };
+                    shirtp = new int[] { 4154, 4178, 4196 };
                 }
                 else if (allshirts[52].isOn)
                 {
@@ -3550,10 +3566,9 @@ public class FGirl : MonoBehaviour
     }
 
     /// <summary>
-    /// Pays the win reward and saves the coin count. The coins are added once for each entry in the
-    /// saved LVUnlocked list, not once per win. An entry that matches the active scene adds 5000
-    /// and any other entry adds 1000. For example, with the list [1, 2] in scene FGMode2, the
-    /// player gains 1000 + 5000 = 6000 coins, and the text shows the value from the last entry.
+    /// Pays the win reward once and saves the coin count: 5000 when the saved LVUnlocked list holds
+    /// the active scene's level, and 1000 when it does not. For example, with the list [1, 2] in
+    /// scene FGMode2, the player gains 5000 coins.
     /// </summary>
     public void setrewardText()
     {
@@ -3572,20 +3587,16 @@ public class FGirl : MonoBehaviour
                 {
                     rewardText.text = "5000";
                     Control.coin += 5000;
-                    // The coin count is saved after every addition, so the stored value matches
-                    // Control.coin even if the loop stops partway through.
                     PlayerPrefs.SetInt("coin", Control.coin);
                     PlayerPrefs.Save();
-                }
-                else
-                {
-                    rewardText.text = "1000";
-                    Control.coin += 1000;
-                    PlayerPrefs.SetInt("coin", Control.coin);
-                    PlayerPrefs.Save();
+                    return;
                 }
 
             }
+            rewardText.text = "1000";
+            Control.coin += 1000;
+            PlayerPrefs.SetInt("coin", Control.coin);
+            PlayerPrefs.Save();
         }
         else
         {

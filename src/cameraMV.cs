@@ -5,7 +5,7 @@ public class cameraMV : MonoBehaviour
         private Vector2 velocity;
         public Vector3 minCamPos, maxCamPos;    //min and max camera position
         private float SmoothTimeY = 1f;
-        private float speed = 3;
+        private float speed = 0.05f;
         private bool fixcam = true;
         public GameObject LevelEF;
 
@@ -38,9 +38,10 @@ public class cameraMV : MonoBehaviour
                 if (Input.touchCount > 0) {
                     if (Input.GetTouch (0).phase == TouchPhase.Moved) {
                         Vector2 touchDeltaPosition = Input.GetTouch (0).deltaPosition;
-                        // Negated so dragging up moves the view down; deltaTime keeps the scroll
-                        // rate frame-independent, e.g. 10 px × 3 × 0.016 ≈ 0.48 units.
-                        transform.Translate (0, -touchDeltaPosition.y * speed * Time.deltaTime, 0);
+                        // Negated so dragging up moves the view down. The delta is already the
+                        // move since the last frame, so the view follows the finger at any frame
+                        // rate, e.g. 10 px × 0.05 = 0.5 units.
+                        transform.Translate (0, -touchDeltaPosition.y * speed, 0);
                     }
                 }
             }

@@ -96,7 +96,18 @@ public class JobTests : PlayTest
         Assert.Contains("banner: shown, interstitials: 0", screen);
         Assert.Contains("camera y: 12.00", screen);
 
-        Assert.Contains("camera y: 11.40", Play("drag 10"));
+        Assert.Contains("camera y: 11.50", Play("drag 10"));
+        // The same drag scrolls as far at 30 frames a second as at 60.
+        foreach (var (frames, dy) in new[] { (2, 10f), (1, 20f) })
+        {
+            Input.activeTouches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, dy) });
+            for (int i = 0; i < frames; i++)
+            {
+                Engine.Frame(1f / 30 / frames);
+            }
+            Input.activeTouches.Clear();
+        }
+        Assert.Contains("camera y: 9.50", Play());
         Assert.Contains("camera y: 30.00", Play("drag -1000"));
         Assert.Contains("camera y: 0.00", Play("drag 1000"));
         Assert.Contains("camera y: 0.00", Play("click ShowCoinShop", "drag -100"));
