@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Drives one dress-up round. The player's outfit is scored against the rival girl for the level,
+/// Drives the date wardrobe. The player's outfit is scored against the date scene's fixed figure,
 /// and each slot's score array holds comfort, reality and style in that order.
 /// </summary>
 public class DGirl : MonoBehaviour
@@ -131,99 +131,85 @@ public class DGirl : MonoBehaviour
         // Random.Range with int arguments excludes the upper bound, so each pick is a valid toggle
         // index from 0 to Length - 1.
         hr = new List<int>();
-        int h1 = Random.Range(0, allhairs.Length);
-        int h2 = Random.Range(0, allhairs.Length);
-        int h3 = Random.Range(0, allhairs.Length);
-        int h4 = Random.Range(0, allhairs.Length);
-        int h5 = Random.Range(0, allhairs.Length);
-        hr.Add(h1);hr.Add(h2);hr.Add(h3);hr.Add(h4);hr.Add(h5);
+        hr.Add(Random.Range(0, allhairs.Length));
+        hr.Add(Random.Range(0, allhairs.Length));
+        hr.Add(Random.Range(0, allhairs.Length));
+        hr.Add(Random.Range(0, allhairs.Length));
+        hr.Add(Random.Range(0, allhairs.Length));
 
         sh = new List<int>();
-        int s1 = Random.Range(0, allshirts.Length);
-        int s2 = Random.Range(0, allshirts.Length);
-        int s3 = Random.Range(0, allshirts.Length);
-        int s4 = Random.Range(0, allshirts.Length);
-        int s5 = Random.Range(0, allshirts.Length);
-        sh.Add(s1);sh.Add(s2);sh.Add(s3);sh.Add(s4);sh.Add(s5);
+        sh.Add(Random.Range(0, allshirts.Length));
+        sh.Add(Random.Range(0, allshirts.Length));
+        sh.Add(Random.Range(0, allshirts.Length));
+        sh.Add(Random.Range(0, allshirts.Length));
+        sh.Add(Random.Range(0, allshirts.Length));
 
         pn = new List<int>();
-        int p1 = Random.Range(0, allpans.Length);
-        int p2 = Random.Range(0, allpans.Length);
-        int p3 = Random.Range(0, allpans.Length);
-        int p4 = Random.Range(0, allpans.Length);
-        int p5 = Random.Range(0, allpans.Length);
-        pn.Add(p1);pn.Add(p2);pn.Add(p3);pn.Add(p4);pn.Add(p5);
+        pn.Add(Random.Range(0, allpans.Length));
+        pn.Add(Random.Range(0, allpans.Length));
+        pn.Add(Random.Range(0, allpans.Length));
+        pn.Add(Random.Range(0, allpans.Length));
+        pn.Add(Random.Range(0, allpans.Length));
 
         dr = new List<int>();
-        int d1 = Random.Range(0, alldresses.Length);
-        int d2 = Random.Range(0, alldresses.Length);
-        int d3 = Random.Range(0, alldresses.Length);
-        dr.Add(d1);dr.Add(d2);dr.Add(d3);
+        dr.Add(Random.Range(0, alldresses.Length));
+        dr.Add(Random.Range(0, alldresses.Length));
+        dr.Add(Random.Range(0, alldresses.Length));
 
         ct = new List<int>();
-        int c1 = Random.Range(0, allcoats.Length);
-        int c2 = Random.Range(0, allcoats.Length);
-        int c3 = Random.Range(0, allcoats.Length);
-        int c4 = Random.Range(0, allcoats.Length);
-        int c5 = Random.Range(0, allcoats.Length);
-        ct.Add(c1);ct.Add(c2);ct.Add(c3);ct.Add(c4);ct.Add(c5);
+        ct.Add(Random.Range(0, allcoats.Length));
+        ct.Add(Random.Range(0, allcoats.Length));
+        ct.Add(Random.Range(0, allcoats.Length));
+        ct.Add(Random.Range(0, allcoats.Length));
+        ct.Add(Random.Range(0, allcoats.Length));
 
         ss = new List<int>();
-        int s11 = Random.Range(0, allshoes.Length);
-        int s22 = Random.Range(0, allshoes.Length);
-        int s33 = Random.Range(0, allshoes.Length);
-        int s44 = Random.Range(0, allshoes.Length);
-        int s55 = Random.Range(0, allshoes.Length);
-        ss.Add(s11);ss.Add(s22);ss.Add(s33);ss.Add(s44);ss.Add(s55);
+        ss.Add(Random.Range(0, allshoes.Length));
+        ss.Add(Random.Range(0, allshoes.Length));
+        ss.Add(Random.Range(0, allshoes.Length));
+        ss.Add(Random.Range(0, allshoes.Length));
+        ss.Add(Random.Range(0, allshoes.Length));
 
         er = new List<int>();
-        int e1 = Random.Range(0, allears.Length);
-        int e2 = Random.Range(0, allears.Length);
-        int e3 = Random.Range(0, allears.Length);
-        int e4 = Random.Range(0, allears.Length);
-        int e5 = Random.Range(0, allears.Length);
-        er.Add(e1);er.Add(e2);er.Add(e3);er.Add(e4);er.Add(e5);
+        er.Add(Random.Range(0, allears.Length));
+        er.Add(Random.Range(0, allears.Length));
+        er.Add(Random.Range(0, allears.Length));
+        er.Add(Random.Range(0, allears.Length));
+        er.Add(Random.Range(0, allears.Length));
 
         nk = new List<int>();
-        int n1 = Random.Range(0, allnecks.Length);
-        int n2 = Random.Range(0, allnecks.Length);
-        int n3 = Random.Range(0, allnecks.Length);
-        int n4 = Random.Range(0, allnecks.Length);
-        nk.Add(n1);nk.Add(n2);nk.Add(n3);nk.Add(n4);
+        nk.Add(Random.Range(0, allnecks.Length));
+        nk.Add(Random.Range(0, allnecks.Length));
+        nk.Add(Random.Range(0, allnecks.Length));
+        nk.Add(Random.Range(0, allnecks.Length));
 
         bg = new List<int>();
-        int b1 = Random.Range(0, allbags.Length);
-        int b2 = Random.Range(0, allbags.Length);
-        int b3 = Random.Range(0, allbags.Length);
-        int b4 = Random.Range(0, allbags.Length);
-        bg.Add(b1);bg.Add(b2);bg.Add(b3);bg.Add(b4);
+        bg.Add(Random.Range(0, allbags.Length));
+        bg.Add(Random.Range(0, allbags.Length));
+        bg.Add(Random.Range(0, allbags.Length));
+        bg.Add(Random.Range(0, allbags.Length));
 
         gl = new List<int>();
-        int g1 = Random.Range(0, allglasses.Length);
-        int g2 = Random.Range(0, allglasses.Length);
-        int g3 = Random.Range(0, allglasses.Length);
-        gl.Add(g1);gl.Add(g2);gl.Add(g3);
+        gl.Add(Random.Range(0, allglasses.Length));
+        gl.Add(Random.Range(0, allglasses.Length));
+        gl.Add(Random.Range(0, allglasses.Length));
 
         sk = new List<int>();
-        int sk1 = Random.Range(0, allsocks.Length);
-        int sk2 = Random.Range(0, allsocks.Length);
-        int sk3 = Random.Range(0, allsocks.Length);
-        // This list is filled in a different order than it was drawn, but only membership matters
-        // to SetSockBot.
-        sk.Add(sk1); sk.Add(sk3); sk.Add(sk2);
+        sk.Add(Random.Range(0, allsocks.Length));
+        sk.Add(Random.Range(0, allsocks.Length));
+        sk.Add(Random.Range(0, allsocks.Length));
 
         ht = new List<int>();
-        int ht1 = Random.Range(0, allhats.Length);
-        int ht2 = Random.Range(0, allhats.Length);
-        int ht3 = Random.Range(0, allhats.Length);
-        ht.Add(ht1);ht.Add(ht2);ht.Add(ht3);
+        ht.Add(Random.Range(0, allhats.Length));
+        ht.Add(Random.Range(0, allhats.Length));
+        ht.Add(Random.Range(0, allhats.Length));
 
         // The rival sprite is indexed by level number, so Girls[0] is never used here, and Girls
         // needs more entries than the highest level that is played.
         for (int i = 1; i <= 40; i++)
         {
-            var name = "DTMode" + i.ToString();
-            if (SceneManager.GetActiveScene().name == name)
+            var level = "DTMode" + i.ToString();
+            if (SceneManager.GetActiveScene().name == level)
             {
                 vsGirl.GetComponent<SpriteRenderer>().sprite = Girls[i];
             }
