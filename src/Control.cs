@@ -162,8 +162,7 @@ public class Control : MonoBehaviour
             mute = soundBtn.isOn;
             if (PlayerPrefs.HasKey("GameSd"))
             {
-                int mute1 = PlayerPrefs.GetInt("GameSd");
-                if (mute1 == 1)
+                if (PlayerPrefs.GetInt("GameSd") == 1)
                 {
                     AudioListener.volume = 1f;
                     soundBtn.GetComponent<Toggle>().isOn = false;
@@ -656,7 +655,7 @@ public class Control : MonoBehaviour
             if (coinShop != null)
             {
                 NotEText.GetComponent<TextMeshProUGUI>().text = "Not Enough Diamond!";
-                StartCoroutine(HideNotEnoguhText());
+                StartCoroutine(HideNotEnoughText());
             }
         }
     }
@@ -681,7 +680,7 @@ public class Control : MonoBehaviour
             if (coinShop != null)
             {
                 NotEText.GetComponent<TextMeshProUGUI>().text = "Not Enough Diamond!";
-                StartCoroutine(HideNotEnoguhText());
+                StartCoroutine(HideNotEnoughText());
             }
         }
     }
@@ -706,7 +705,7 @@ public class Control : MonoBehaviour
             if (coinShop != null)
             {
                 NotEText.GetComponent<TextMeshProUGUI>().text = "Not Enough Diamond!";
-                StartCoroutine(HideNotEnoguhText());
+                StartCoroutine(HideNotEnoughText());
             }
         }
     }
@@ -715,7 +714,7 @@ public class Control : MonoBehaviour
     /// Clears the message after 2 seconds. Each failed trade starts its own timer, so an earlier
     /// timer can clear a newer message early.
     /// </summary>
-    IEnumerator HideNotEnoguhText()
+    IEnumerator HideNotEnoughText()
     {
         yield return new WaitForSeconds(2);
         if (coinShop != null)
